@@ -1,0 +1,102 @@
+using UnityEngine;
+using System.Collections;
+using System.Collections.Generic;
+[System.Serializable]
+public class BornPoint : MonoBehaviour {
+	
+
+public GameObject Motor1;
+
+
+
+GameObject motor;
+		// Use this for initialization
+		void Start () {
+	
+	
+	motor = Motor1;
+	
+	
+	// Born runs up to its first yield before the next line, so it has already read PX.
+	StartCoroutine(Born());
+	
+	// A scene index that differs from the saved level drops PX, so later respawns use the scene
+	// SavePoint.
+	if(Application.loadedLevel != PlayerPrefs.GetInt("Level"))
+	{
+	PlayerPrefs.DeleteKey("PX");
+	print("22");
+	
+	}
+	
+	
+
+		}
+		
+		public IEnumerator Born(){
+
+// Only PX is checked, and PY and PZ are read whenever it exists.
+if (PlayerPrefs.HasKey("PX")){
+
+
+float a = PlayerPrefs.GetFloat("PX");
+Vector3 d = GameObject.Find("SavePoint").gameObject.transform.position;
+d.x = a;
+GameObject.Find("SavePoint").gameObject.transform.position = d;
+
+float e = PlayerPrefs.GetFloat("PY");
+Vector3 g = GameObject.Find("SavePoint").gameObject.transform.position;
+g.y = e;
+GameObject.Find("SavePoint").gameObject.transform.position = g;
+
+float k = PlayerPrefs.GetFloat("PZ");
+Vector3 l = GameObject.Find("SavePoint").gameObject.transform.position;
+l.z = k;
+GameObject.Find("SavePoint").gameObject.transform.position = l;
+
+}
+
+
+// The old Motor and its wheels are removed before the 3 s wait and respawn.
+if(GameObject.FindGameObjectWithTag("Motor"))
+{
+Destroy(GameObject.FindGameObjectWithTag("Motor"));
+
+if(GameObject.Find("OnTeker") != null)
+Destroy(GameObject.Find("OnTeker"));
+
+if(GameObject.Find("ArkaTeker") != null)
+Destroy(GameObject.Find("ArkaTeker"));
+
+}
+
+
+
+
+
+		yield return new WaitForSeconds(3);
+		
+	// The new Motor takes the SavePoint pose, restored above when PX exists.
+	Instantiate(motor,GameObject.Find("SavePoint").gameObject.transform.position,GameObject.Find("SavePoint").gameObject.transform.rotation);		
+
+
+		}
+
+		void Update () {
+		
+		
+		
+		// Opens the game menu once Bip001 has touched and its speed is below about 0.32 m/s, since
+		// the square root of 0.1 is about 0.32.
+		if(GameObject.Find("Bip001") != null)
+		if(BodyTouch.temas)
+		if(GameObject.Find("Bip001").gameObject.rigidbody.velocity.sqrMagnitude < 0.1f)
+		{
+		OyunMenu.show = true;
+		OyunMenu.oldu = true;
+		
+		
+		}
+		
+		}
+}

@@ -1,0 +1,10 @@
+[System.Serializable]
+public class MainMenu : UnityEngine.MonoBehaviour {
+    public MainMenu() {
+    }
+    public virtual void OnMouseDown() {
+        UnityEngine.GameObject.Find("Ses").SendMessage("Click");
+        // Scene 0 is loaded as the main menu.
+        UnityEngine.Application.LoadLevel(0);
+    }
+}

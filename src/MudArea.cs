@@ -1,0 +1,39 @@
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using Boo.Lang.Runtime;
+
+[Serializable]
+public class MudArea
+	:
+		UnityEngine.MonoBehaviour
+{
+
+	private  UnityEngine.GameObject Player;
+	
+	public  float Cap;
+
+	public virtual   IEnumerator Start(){
+		// Until this delay ends, Player is null and Update does nothing.
+		yield return (new UnityEngine.WaitForSeconds(0.2f));
+		(Player) = (UnityEngine.GameObject.FindGameObjectWithTag(("Player")))
+		;
+	}
+
+	public virtual   void Update(){
+		if(((((bool)Player)))){
+			// Within Cap it sends Mudded every frame, and otherwise Mudless every frame.
+			if ((((UnityEngine.Vector3.Distance(((this).transform.position), Player.transform.position) >= Cap)) == (false)))
+			{
+				Player.SendMessage(("Mudded"))
+				;
+			}
+			else
+			{
+				Player.SendMessage(("Mudless"))
+				;
+			}
+		}
+	}
+
+}

@@ -1,0 +1,43 @@
+[System.Serializable]
+public class ab : UnityEngine.MonoBehaviour {
+    private bool gel;
+
+    public ab() {
+    }
+    public virtual void Start() {
+    }
+    public virtual void Update() {
+        // The child is counter-rotated by the parent's world z angle, so it keeps its world
+        // orientation while the parent swings.
+        float childAngle = -transform.eulerAngles.z;
+        UnityEngine.Vector3 childEuler = transform.GetChild(0).gameObject.transform.localEulerAngles;
+        float forwardAngle;
+        UnityEngine.Vector3 forwardEuler;
+        float returnAngle;
+        UnityEngine.Vector3 returnEuler;
+        childEuler.z = childAngle;
+        transform.GetChild(0).gameObject.transform.localEulerAngles = childEuler;
+        // Both branches subtract the same amount, so the z angle decreases every frame whatever
+        // gel holds.
+        if (!gel) {
+            forwardAngle = transform.localEulerAngles.z - 20 * UnityEngine.Time.deltaTime;
+            forwardEuler = transform.localEulerAngles;
+            forwardEuler.z = forwardAngle;
+            transform.localEulerAngles = forwardEuler;
+        }
+        else {
+            returnAngle = transform.localEulerAngles.z - 20 * UnityEngine.Time.deltaTime;
+            returnEuler = transform.localEulerAngles;
+            returnEuler.z = returnAngle;
+            transform.localEulerAngles = returnEuler;
+        }
+        // eulerAngles.z is always reported in 0..360, so this test never succeeds; only the next
+        // test changes gel.
+        if (!(transform.eulerAngles.z < 360)) {
+            gel = false;
+        }
+        if (!(transform.eulerAngles.z > 180)) {
+            gel = true;
+        }
+    }
+}
