@@ -17,7 +17,7 @@ public class MAin
 	/// ADS must not be empty, or the index throws.
 	/// </summary>
 	public virtual   IEnumerator Start(){
-		((((this).transform.GetChild(0)).gameObject.guiTexture.texture) = ADS[UnityEngine.Random.Range(0, ADS.Length)])
+		(((this).transform.GetChild(0)).gameObject.guiTexture.texture) = ADS[UnityEngine.Random.Range(0, ADS.Length)]
 		;
 		// The close button (child 1) shows only after one second.
 		yield return (new UnityEngine.WaitForSeconds(1));

@@ -1,0 +1,104 @@
+using UnityEngine;
+using Xunit;
+
+public class LevelTests : Game {
+	/// <summary>A level as the scene holds it: LevelManager, the timer text, the Player and its wheels, the menus.</summary>
+	static void Level() {
+		GameObject root = Make("Level", null);
+		GameObject manager = Make("LevelManager", root, typeof(LevelManager), typeof(TireTrack), typeof(Collider));
+		manager.GetComponent<LevelManager>().ScoreKillPrefab = ScoreKillPrefab();
+		Make("Sure", null, typeof(GUIText));
+		GameObject player = Make("Player", null, typeof(Rigidbody));
+		player.tag = "Player";
+		for (int i = 0; i < 4; i++) Make("Wheel" + i, player).tag = "Wheel";
+		GameObject menuler = Make("Menuler", null, typeof(Menuler));
+		Make("Pause", menuler);
+		Make("Finish", menuler);
+		Make("NextLevel", null, typeof(NextLevel));
+		Make("MainMenu", null, typeof(MainMenu));
+		Make("Ses", null, typeof(AudioSource), typeof(SEs));
+		Make("Reklam", null, typeof(Reklam));
+	}
+
+	protected static GameObject ScoreKillPrefab() {
+		GameObject prefab = Make("ScoreKill", null).ToPrefab();
+		Make("Text", prefab, typeof(GUIText), typeof(ScoreKillText));
+		return prefab;
+	}
+
+	void StartLevel(int scene, string name) {
+		LevelManager.Fin = false;
+		LevelManager.Sures = 0;
+		for (int i = 0; i <= 3; i++) Application.RegisterScene(i, i == scene ? name : "Level" + i, Level);
+		Application.LoadLevel(scene);
+		Engine.Frame(0);
+		Engine.Frame(1 / 60f);
+	}
+
+	[Fact]
+	public void FreeLevelRunsItsTimeThenFinishesAndLoadsTheNext() {
+		PlayerPrefs.SetString("Mode", "Free");
+		PlayerPrefs.SetInt("Level", 2);
+		PlayerPrefs.SetFloat("Zaman", 2);
+		StartLevel(1, "Level1");
+		Assert.Equal(2f, LevelManager.Sures);
+		Assert.Equal(1, PlayerPrefs.GetInt("C2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("C6"));
+		Assert.Equal(0, PlayerPrefs.GetInt("D2"));
+		Assert.True(PlayerPrefs.HasKey("D6"));
+		Assert.False(PlayerPrefs.HasKey("C9"));
+		foreach (GameObject wheel in GameObject.FindGameObjectsWithTag("Wheel")) {
+			WheelCollider wc = wheel.GetComponent<WheelCollider>();
+			Assert.Equal(15000f, wc.suspensionSpring.spring);
+			Assert.Equal(4500f, wc.suspensionSpring.damper);
+			Assert.Equal(0.5f, wc.suspensionDistance);
+			foreach (WheelFrictionCurve c in new[] { wc.forwardFriction, wc.sidewaysFriction }) {
+				Assert.Equal(new[] { 0.4f, 1f, 0.8f, 0.5f, 1f }, new[] { c.extremumSlip, c.extremumValue, c.asymptoteSlip, c.asymptoteValue, c.stiffness });
+			}
+		}
+		Assert.NotNull(Get<TireTrack>("LevelManager").CorResponsibleCollider);
+
+		Engine.Run(1.9f);
+		Assert.False(LevelManager.Fin);
+		Engine.Run(0.2f);
+		Assert.True(LevelManager.Fin);
+		Assert.Equal(1, PlayerPrefs.GetInt("Fin"));
+		Engine.Frame(1 / 60f);
+		Assert.True(GameObject.Find("Menuler").transform.GetChild(1).gameObject.activeSelf);
+		Assert.False(GameObject.Find("Menuler").transform.GetChild(0).gameObject.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+
+		Click("NextLevel");
+		Engine.Frame(1 / 60f);
+		Assert.Equal(2, Application.loadedLevel);
+		Assert.False(LevelManager.Fin);
+		Assert.Equal(0, Get<Reklam>("Reklam").asked);
+		Click("MainMenu");
+		Engine.Frame(1 / 60f);
+		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void CareerTimeIsLevelTimes400AndSavesTheLevelUnderItsType() {
+		PlayerPrefs.SetString("Mode", "Career");
+		PlayerPrefs.SetInt("Level", 14);
+		PlayerPrefs.SetInt("Type", 2);
+		StartLevel(2, "Level2");
+		Assert.Equal(5600f, LevelManager.Sures);
+		Assert.Equal("14", PlayerPrefs.GetString("Level2"));
+		Assert.Equal(1, PlayerPrefs.GetInt("C9"));
+		Assert.True(PlayerPrefs.HasKey("D9"));
+	}
+
+	[Fact]
+	public void NamedScenesHaveNoTimeAndSetTheFontSizes() {
+		PlayerPrefs.SetString("Mode", "Free");
+		Application.RegisterScene(3, "x4", () => { Level(); Make("Score", null, typeof(GUIText)).tag = "Score"; });
+		Application.LoadLevel(3);
+		Engine.Frame(0);
+		Engine.Frame(1 / 60f);
+		Assert.Equal(-1f, LevelManager.Sures);
+		Assert.Equal(40, Get<GUIText>("Sure").fontSize);
+		Assert.Equal(40, Get<GUIText>("Score").fontSize);
+	}
+}
