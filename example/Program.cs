@@ -29,7 +29,7 @@ public static class Program {
 			}
 			else if (words[0] == "key") {
 				Input.held.Add(words[1]);
-				Engine.Frame(1 / 60f);
+				Engine.Frame(1 / 30f);
 				Input.held.Remove(words[1]);
 				Engine.Run(1);
 			}

@@ -17,17 +17,16 @@ GameObject motor;
 	motor = Motor1;
 	
 	
-	// Born runs up to its first yield before the next line, so it has already read PX.
-	StartCoroutine(Born());
-	
-	// A scene index that differs from the saved level drops PX, so later respawns use the scene
-	// SavePoint.
+	// A scene index that differs from the saved level drops PX before Born reads it, so the spawn
+	// uses the scene SavePoint.
 	if(Application.loadedLevel != PlayerPrefs.GetInt("Level"))
 	{
 	PlayerPrefs.DeleteKey("PX");
 	print("22");
 	
 	}
+	
+	StartCoroutine(Born());
 	
 	
 

@@ -27,6 +27,11 @@ public class Camtrigger
 		;
 	}
 
+	public virtual   void OnTriggerEnter(UnityEngine.Collider other){
+		(ent) = (true)
+		;
+	}
+
 	public virtual   void Update(){
 		// Moves the camera toward child 0 at a rate set by Damp and keeps it facing the
 		// Player-tagged object.

@@ -200,12 +200,13 @@ PlayerPrefs.Save();
 
 
 /// <summary>
-/// Each cargo contact starts a full Kill pass, since nothing here clears KillOnce.
+/// The first cargo contact starts the Kill pass; clearing KillOnce keeps it to one.
 /// </summary>
 IEnumerator OnTriggerEnter(Collider x)
 {
 if(x.tag == "Yuk" && KillOnce)
 {
+KillOnce = false;
 yield return StartCoroutine(Kill());
 }
 }

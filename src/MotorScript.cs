@@ -39,8 +39,8 @@ public class MotorScript : MonoBehaviour {
 	// from tumbling.
 	FirstWheel.maxAngularVelocity=250;
 	rigidbody.maxAngularVelocity=3;
-	// The y component takes com's z, not its y, and each part is scaled by the bike's local scale.
-	rigidbody.centerOfMass=new Vector3(com.localPosition.x*transform.localScale.x,com.localPosition.z*transform.localScale.z,com.localPosition.z*transform.localScale.z);
+	// Each part of com's position is scaled by the bike's local scale.
+	rigidbody.centerOfMass=new Vector3(com.localPosition.x*transform.localScale.x,com.localPosition.y*transform.localScale.y,com.localPosition.z*transform.localScale.z);
 	LocPosW1=FirstWheel.transform.localPosition;
 	LocPosW2=SecWheel.transform.localPosition;
 	rocket=false;

@@ -22,15 +22,15 @@ public class MudArea
 
 	public virtual   void Update(){
 		if(((((bool)Player)))){
-			// Within Cap it sends Mudded every frame, and otherwise Mudless every frame.
+			// Within Cap it starts Mudmother's splashes every frame, and otherwise stops them.
 			if ((((UnityEngine.Vector3.Distance(((this).transform.position), Player.transform.position) >= Cap)) == (false)))
 			{
-				Player.SendMessage(("Mudded"))
+				UnityEngine.GameObject.Find(("Mudmother")).SendMessage(("Sicrat"))
 				;
 			}
 			else
 			{
-				Player.SendMessage(("Mudless"))
+				UnityEngine.GameObject.Find(("Mudmother")).SendMessage(("Sicratma"))
 				;
 			}
 		}

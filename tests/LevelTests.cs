@@ -11,6 +11,7 @@ public class LevelTests : Game {
 		GameObject player = Make("Player", null, typeof(Rigidbody));
 		player.tag = "Player";
 		for (int i = 0; i < 4; i++) Make("Wheel" + i, player).tag = "Wheel";
+		for (int i = 0; i < 3; i++) Make("Yuk" + i, player, typeof(Rigidbody), typeof(Yuk)).tag = "Yuk";
 		GameObject menuler = Make("Menuler", null, typeof(Menuler));
 		Make("Pause", menuler);
 		Make("Finish", menuler);
@@ -27,12 +28,10 @@ public class LevelTests : Game {
 	}
 
 	void StartLevel(int scene, string name) {
-		LevelManager.Fin = false;
-		LevelManager.Sures = 0;
 		for (int i = 0; i <= 3; i++) Application.RegisterScene(i, i == scene ? name : "Level" + i, Level);
 		Application.LoadLevel(scene);
 		Engine.Frame(0);
-		Engine.Frame(1 / 60f);
+		Engine.Frame(1 / 30f);
 	}
 
 	[Fact]
@@ -63,19 +62,62 @@ public class LevelTests : Game {
 		Engine.Run(0.2f);
 		Assert.True(LevelManager.Fin);
 		Assert.Equal(1, PlayerPrefs.GetInt("Fin"));
-		Engine.Frame(1 / 60f);
+		Engine.Frame(1 / 30f);
 		Assert.True(GameObject.Find("Menuler").transform.GetChild(1).gameObject.activeSelf);
 		Assert.False(GameObject.Find("Menuler").transform.GetChild(0).gameObject.activeSelf);
 		Assert.Equal(0f, Time.timeScale);
 
 		Click("NextLevel");
-		Engine.Frame(1 / 60f);
+		Engine.Frame(1 / 30f);
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.False(LevelManager.Fin);
 		Assert.Equal(0, Get<Reklam>("Reklam").asked);
 		Click("MainMenu");
-		Engine.Frame(1 / 60f);
+		Engine.Frame(1 / 30f);
 		Assert.Equal(0, Application.loadedLevel);
+	}
+
+	[Fact]
+	public void CargoLostCostsOnceAndTheTriggerLaunchesItOnce() {
+		PlayerPrefs.SetString("Mode", "Career");
+		PlayerPrefs.SetInt("Level", 1);
+		StartLevel(1, "Level1");
+		GameObject yuk = GameObject.Find("Yuk0"), ground = Make("Ground", null);
+		Touch(yuk, GameObject.Find("Yuk1"));
+		Assert.Equal("Yuk", yuk.tag);
+		Touch(yuk, ground);
+		Touch(yuk, ground);
+		Assert.Equal("Dorse", yuk.tag);
+		Engine.Frame(1 / 30f);
+		Assert.Single(GameObject.FindGameObjectsWithTag("Untagged"), g => g.name == "ScoreKill");
+		GUIText text = Get<GUIText>("Text");
+		Assert.InRange(text.fontSize, 54, 56);
+		Engine.Run(1);
+		Assert.True(text.fontSize > 60 && text.color.a < 1 && text.transform.localPosition.y > 0.1f);
+		Engine.Run(0.6f);
+		Assert.Null(GameObject.Find("ScoreKill"));
+		Touch(yuk, ground);
+		Engine.Frame(1 / 30f);
+		Assert.Null(GameObject.Find("ScoreKill"));
+		ground.tag = "Dorse";
+		Touch(yuk, ground);
+		Assert.Equal("Yuk", yuk.tag);
+
+		GameObject manager = GameObject.Find("LevelManager");
+		Enter(manager, yuk);
+		Engine.Run(0.05f);
+		Assert.Null(yuk.GetComponent<ConstantForce>());
+		Engine.Run(0.4f);
+		foreach (GameObject piece in new[] { yuk, GameObject.Find("Yuk1"), GameObject.Find("Yuk2") }) {
+			Vector3 f = piece.GetComponent<ConstantForce>().force;
+			Assert.InRange(f.x, -5, 4);
+			Assert.InRange(f.y, 10, 19);
+			Assert.InRange(f.z, -5, 4);
+			piece.GetComponent<ConstantForce>().force = Vector3.zero;
+		}
+		Enter(manager, yuk);
+		Engine.Run(0.5f);
+		Assert.Equal(0f, yuk.GetComponent<ConstantForce>().force.y);
 	}
 
 	[Fact]
@@ -96,7 +138,7 @@ public class LevelTests : Game {
 		Application.RegisterScene(3, "x4", () => { Level(); Make("Score", null, typeof(GUIText)).tag = "Score"; });
 		Application.LoadLevel(3);
 		Engine.Frame(0);
-		Engine.Frame(1 / 60f);
+		Engine.Frame(1 / 30f);
 		Assert.Equal(-1f, LevelManager.Sures);
 		Assert.Equal(40, Get<GUIText>("Sure").fontSize);
 		Assert.Equal(40, Get<GUIText>("Score").fontSize);

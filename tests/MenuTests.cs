@@ -19,7 +19,7 @@ public class MenuTests : Game {
 	public void MenuPanelsFollowTheButtons() {
 		MenuPanels();
 		Time.timeScale = 0.5f;
-		Engine.Frame(1 / 60f);
+		Engine.Frame(1 / 30f);
 		Assert.Equal(1, PlayerPrefs.GetInt("Career"));
 		Assert.Equal(0f, PlayerPrefs.GetFloat("rek"));
 		Assert.Equal(1f, Time.timeScale);

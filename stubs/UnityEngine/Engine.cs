@@ -54,8 +54,8 @@ namespace UnityEngine {
 			Application.LoadPending();
 		}
 
-		/// <summary>Host: frames of dt seconds for that long.</summary>
-		public static void Run(float seconds, float dt = 1 / 60f) {
+		/// <summary>Host: frames of dt seconds for that long; 30 a second, as Unity 4 runs on phones.</summary>
+		public static void Run(float seconds, float dt = 1 / 30f) {
 			for (float t = 0; t < seconds - dt / 2; t += dt) Frame(dt);
 		}
 
