@@ -11,6 +11,7 @@ public abstract class Game {
 		BodyTouch.temas = IsBGrounded.IsGr = false;
 		LevelManager.Fin = LevelManager.Menu = Menuler.Menu = false;
 		LevelManager.Sures = 0;
+		GuiManager.state = 0;
 		OyunMenu.show = OyunMenu.oldu = false;
 	}
 

@@ -19,6 +19,10 @@ public class LevelTests : Game {
 		Make("MainMenu", null, typeof(MainMenu));
 		Make("Ses", null, typeof(AudioSource), typeof(SEs));
 		Make("Reklam", null, typeof(Reklam));
+		foreach (System.Type t in new[] { typeof(PauseResume), typeof(Restart), typeof(RestartButton) }) Make(t.Name, null, t);
+		GameObject loading = Make("Loading", null, typeof(RestartLoad));
+		Make("Image", loading);
+		Make("Note", loading);
 	}
 
 	protected static GameObject ScoreKillPrefab() {
@@ -118,6 +122,101 @@ public class LevelTests : Game {
 		Enter(manager, yuk);
 		Engine.Run(0.5f);
 		Assert.Equal(0f, yuk.GetComponent<ConstantForce>().force.y);
+	}
+
+	static void Key(string key) {
+		Input.held.Add(key);
+		Engine.Frame(1 / 30f);
+		Input.held.Remove(key);
+		Engine.Frame(1 / 30f);
+	}
+
+	[Fact]
+	public void PauseStopsTimeAndRestartReloadsWithAnAdEverySecondTime() {
+		PlayerPrefs.SetString("Mode", "Career");
+		PlayerPrefs.SetInt("Level", 1);
+		StartLevel(1, "Level1");
+		Transform menu = GameObject.Find("Menuler").transform;
+		Key("p");
+		Assert.True(Menuler.Menu && menu.GetChild(0).gameObject.activeSelf && !menu.GetChild(1).gameObject.activeSelf);
+		Assert.Equal(0f, Time.timeScale);
+		Key("p");
+		Assert.False(menu.GetChild(0).gameObject.activeSelf);
+		Assert.Equal(1f, Time.timeScale);
+		Click("PauseResume");
+		Engine.Frame(1 / 30f);
+		Assert.Equal(0f, Time.timeScale);
+
+		GameObject sure = GameObject.Find("Sure");
+		Click("Restart");
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(Menuler.Menu);
+		Assert.Equal(0.5f, GameObject.Find("Loading").transform.GetChild(1).position.y);
+		Engine.Frame(1 / 30f);
+		Assert.NotSame(sure, GameObject.Find("Sure"));
+		Assert.Equal(0, PlayerPrefs.GetInt("reklamint"));
+		Engine.Run(46);
+		Click("Restart");
+		Assert.Equal(1, PlayerPrefs.GetInt("reklamint"));
+		Click("Restart");
+		Assert.Equal(1, Get<Reklam>("Reklam").asked);
+		Assert.Equal(0, PlayerPrefs.GetInt("reklamint"));
+		Engine.Frame(1 / 30f);
+		sure = GameObject.Find("Sure");
+		Click("RestartButton");
+		Engine.Frame(1 / 30f);
+		Assert.NotSame(sure, GameObject.Find("Sure"));
+
+		GameObject oyun = Make("OyunMenu", null, typeof(OyunMenu));
+		for (int i = 0; i < 3; i++) Make("Part" + i, oyun);
+		Make("MenuToggle", null, typeof(MenuToggleButton));
+		Engine.Frame(1 / 30f);
+		Click("MenuToggle");
+		Engine.Run(1);
+		Assert.Equal(0.9f, Time.timeScale, 2);
+		Assert.True(oyun.transform.GetChild(0).gameObject.activeSelf && oyun.transform.GetChild(2).gameObject.activeSelf);
+		Assert.False(oyun.transform.GetChild(1).gameObject.activeSelf);
+		OyunMenu.oldu = true;
+		Engine.Frame(1 / 30f);
+		Assert.False(oyun.transform.GetChild(2).gameObject.activeSelf);
+		Click("MenuToggle");
+		Engine.Frame(1 / 30f);
+		Assert.Equal(1f, Time.timeScale);
+		Assert.False(oyun.transform.GetChild(0).gameObject.activeSelf);
+	}
+
+	[Fact]
+	public void TheTutorialStopsTimeForEachHint() {
+		PlayerPrefs.SetString("Mode", "Career");
+		PlayerPrefs.SetInt("Level", 1);
+		GameObject player = Make("Player", null);
+		player.tag = "Player";
+		player.transform.position = new Vector3(10, 0, 0);
+		Make("LevelManager", null);
+		for (int i = 0; i < 3; i++) Make("Yuk" + i, null).tag = "Yuk";
+		Transform tutorial = Make("Tutorial", null, typeof(TutorialGame)).transform;
+		for (int i = 0; i < 3; i++) Make("Hint" + i, tutorial.gameObject).transform.localPosition = new Vector3(0, 2, 0);
+		Engine.Run(1.1f);
+		Assert.Equal(0.5f, tutorial.GetChild(0).localPosition.y);
+		Assert.Equal(0f, Time.timeScale);
+		Time.timeScale = 1;
+		Object.Destroy(GameObject.Find("Yuk0"));
+		Engine.Run(0.1f);
+		Assert.Equal(2f, tutorial.GetChild(1).localPosition.y);
+		Object.Destroy(GameObject.Find("Yuk1"));
+		Engine.Run(0.1f);
+		Assert.Equal(0.5f, tutorial.GetChild(1).localPosition.y);
+		Assert.Equal(0f, Time.timeScale);
+		tutorial.GetChild(1).localPosition = new Vector3(0, 2, 0);
+		Time.timeScale = 1;
+		player.transform.position = new Vector3(3, 0, 0);
+		Engine.Run(0.1f);
+		Assert.Equal(0.5f, tutorial.GetChild(1).localPosition.y);
+		Time.timeScale = 1;
+		Engine.Run(28.5f);
+		Assert.Equal(2f, tutorial.GetChild(2).localPosition.y);
+		Engine.Run(0.6f);
+		Assert.Equal(0.5f, tutorial.GetChild(2).localPosition.y);
 	}
 
 	[Fact]

@@ -63,7 +63,7 @@ public class VehicleTests : Game {
 	}
 
 	/// <summary>The bike as its prefab holds it: body, wheels, centre of mass, rocket and rider parts.</summary>
-	static MotorScript Bike() {
+	internal static MotorScript Bike() {
 		GameObject bike = Make("Motor", null, typeof(Rigidbody));
 		bike.tag = "Motor";
 		bike.transform.localScale = new Vector3(2, 2, 2);
