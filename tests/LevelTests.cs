@@ -31,7 +31,9 @@ public class LevelTests : Game {
 		return prefab;
 	}
 
-	void StartLevel(int scene, string name) {
+	void StartLevel(string mode, int level, int scene, string name) {
+		PlayerPrefs.SetString("Mode", mode);
+		PlayerPrefs.SetInt("Level", level);
 		for (int i = 0; i <= 3; i++) Application.RegisterScene(i, i == scene ? name : "Level" + i, Level);
 		Application.LoadLevel(scene);
 		Engine.Frame(0);
@@ -40,10 +42,8 @@ public class LevelTests : Game {
 
 	[Fact]
 	public void FreeLevelRunsItsTimeThenFinishesAndLoadsTheNext() {
-		PlayerPrefs.SetString("Mode", "Free");
-		PlayerPrefs.SetInt("Level", 2);
 		PlayerPrefs.SetFloat("Zaman", 2);
-		StartLevel(1, "Level1");
+		StartLevel("Free", 2, 1, "Level1");
 		Assert.Equal(2f, LevelManager.Sures);
 		Assert.Equal(1, PlayerPrefs.GetInt("C2"));
 		Assert.Equal(1, PlayerPrefs.GetInt("C6"));
@@ -83,9 +83,7 @@ public class LevelTests : Game {
 
 	[Fact]
 	public void CargoLostCostsOnceAndTheTriggerLaunchesItOnce() {
-		PlayerPrefs.SetString("Mode", "Career");
-		PlayerPrefs.SetInt("Level", 1);
-		StartLevel(1, "Level1");
+		StartLevel("Career", 1, 1, "Level1");
 		GameObject yuk = GameObject.Find("Yuk0"), ground = Make("Ground", null);
 		Touch(yuk, GameObject.Find("Yuk1"));
 		Assert.Equal("Yuk", yuk.tag);
@@ -133,9 +131,7 @@ public class LevelTests : Game {
 
 	[Fact]
 	public void PauseStopsTimeAndRestartReloadsWithAnAdEverySecondTime() {
-		PlayerPrefs.SetString("Mode", "Career");
-		PlayerPrefs.SetInt("Level", 1);
-		StartLevel(1, "Level1");
+		StartLevel("Career", 1, 1, "Level1");
 		Transform menu = GameObject.Find("Menuler").transform;
 		Key("p");
 		Assert.True(Menuler.Menu && menu.GetChild(0).gameObject.activeSelf && !menu.GetChild(1).gameObject.activeSelf);
@@ -221,10 +217,8 @@ public class LevelTests : Game {
 
 	[Fact]
 	public void CareerTimeIsLevelTimes400AndSavesTheLevelUnderItsType() {
-		PlayerPrefs.SetString("Mode", "Career");
-		PlayerPrefs.SetInt("Level", 14);
 		PlayerPrefs.SetInt("Type", 2);
-		StartLevel(2, "Level2");
+		StartLevel("Career", 14, 2, "Level2");
 		Assert.Equal(5600f, LevelManager.Sures);
 		Assert.Equal("14", PlayerPrefs.GetString("Level2"));
 		Assert.Equal(1, PlayerPrefs.GetInt("C9"));
