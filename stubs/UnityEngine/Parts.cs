@@ -44,7 +44,7 @@ namespace UnityEngine {
 	}
 
 	public struct JointSpring {
-		public float spring, damper, targetPosition;
+		public float spring, damper;
 	}
 
 	public struct WheelFrictionCurve {
@@ -52,7 +52,6 @@ namespace UnityEngine {
 	}
 
 	public struct WheelHit {
-		public Vector3 point;
 	}
 
 	public class WheelCollider : Collider {
