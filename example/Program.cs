@@ -65,6 +65,11 @@ public static class Program {
 		return g;
 	}
 
+	/// <summary>"Ses", which plays the click; its clip is a blank placeholder.</summary>
+	static void Sound() {
+		Make("Ses", null, 0, 0, typeof(AudioSource), typeof(SEs)).GetComponent<SEs>().a = new AudioClip();
+	}
+
 	static GameObject Toggle(string name, GameObject parent, Type button) {
 		GameObject g = Make(name, parent, 0.5f, 0.5f, button);
 		Make("Off", g, 0, 0);
@@ -75,7 +80,7 @@ public static class Program {
 	/// <summary>Scene 0: the main menu.</summary>
 	static void Menu() {
 		Make("LevelManager", null, 0, 0, typeof(GuiManager));
-		Make("Ses", null, 0, 0, typeof(AudioSource), typeof(SEs));
+		Sound();
 		Make("Reklam", null, 0, 0, typeof(Reklam));
 		GameObject main = Make("MainLayer", null, 0, 0, typeof(Layers));
 		GameObject cars = Make("CarSelectLayer", null, 0, -1, typeof(Layers));
@@ -117,7 +122,7 @@ public static class Program {
 		GameObject levelSet = Make("LevelSet", liste, 0, 0.5f, typeof(LevelSet));
 		Make("Page1", levelSet, 0, 0).SetActive(false);
 		Make("Page2", levelSet, 0, 0).SetActive(false);
-		Make("Choose", levels, 0, 0.3f, typeof(GUITexture), typeof(q));
+		Make("Choose", liste, 0, 0, typeof(GUITexture), typeof(q));
 		Make("LevelBack", levels, 0.1f, 0.9f, typeof(GUITexture), typeof(Back));
 		Make("LevelNext", levels, 0.9f, 0.1f, typeof(GUITexture), typeof(Next));
 
@@ -160,7 +165,7 @@ public static class Program {
 		Make("ScoreKillText", scoreKill, 0.5f, 0.5f, typeof(GUIText), typeof(ScoreKillText));
 		manager.GetComponent<LevelManager>().ScoreKillPrefab = scoreKill;
 		Make("Sure", null, 0.5f, 0.95f, typeof(GUIText));
-		Make("Ses", null, 0, 0, typeof(AudioSource), typeof(SEs));
+		Sound();
 		Make("Reklam", null, 0, 0, typeof(Reklam));
 
 		GameObject player = Make("Player", null, 0, 0, typeof(Rigidbody));
@@ -184,8 +189,5 @@ public static class Program {
 		GameObject alerts = Make("Alerts", null, 0, 0, typeof(Alerts));
 		foreach (string hint in new[] { "Slower", "Faster", "TimeRunsOut" }) Make(hint, alerts, 0.5f, 1.5f, typeof(GUITexture));
 		Make("Main Camera", null, 0, 5, typeof(CamScript));
-		GameObject oyunMenu = Make("OyunMenu", null, 0, 0, typeof(OyunMenu));
-		foreach (string child in new[] { "GameMenu", "FinishNote", "CrashNote" }) Make(child, oyunMenu, 0.5f, 0.5f, typeof(GUITexture));
-		Make("MenuToggle", null, 0.95f, 0.95f, typeof(GUITexture), typeof(MenuToggleButton));
 	}
 }
