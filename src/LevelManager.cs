@@ -104,9 +104,7 @@ Player = GameObject.FindGameObjectWithTag("Player").transform.root.gameObject;
 for (int f = 0; f < Wheels.Length ; f++) {
 
 DestroyObject(Wheels[f].GetComponent("WheelCollider"));
-	Wheels[f].AddComponent("WheelCollider");
-
-WheelCollider wc = Wheels[f].GetComponent<WheelCollider>();
+	WheelCollider wc = (WheelCollider)Wheels[f].AddComponent("WheelCollider");
 
 		JointSpring js = wc.suspensionSpring;
 		js.spring = (float)15000;

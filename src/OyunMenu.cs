@@ -10,6 +10,7 @@ public class OyunMenu : MonoBehaviour {
 		// Static flags persist across scene loads, so Start resets them for each level.
 		fin=false;
 		show=false;
+		oldu=false;
 	}
 	
 	// Update is called once per frame

@@ -10,7 +10,7 @@ public class LevelTests : Game {
 		Make("Sure", null, typeof(GUIText));
 		GameObject player = Make("Player", null, typeof(Rigidbody));
 		player.tag = "Player";
-		for (int i = 0; i < 4; i++) Make("Wheel" + i, player).tag = "Wheel";
+		for (int i = 0; i < 4; i++) Make("Wheel" + i, player, typeof(WheelCollider)).tag = "Wheel";
 		for (int i = 0; i < 3; i++) Make("Yuk" + i, player, typeof(Rigidbody), typeof(Yuk)).tag = "Yuk";
 		GameObject menuler = Make("Menuler", null, typeof(Menuler));
 		Make("Pause", menuler);
@@ -59,7 +59,7 @@ public class LevelTests : Game {
 				Assert.Equal(new[] { 0.4f, 1f, 0.8f, 0.5f, 1f }, new[] { c.extremumSlip, c.extremumValue, c.asymptoteSlip, c.asymptoteValue, c.stiffness });
 			}
 		}
-		Assert.NotNull(Get<TireTrack>("LevelManager").CorResponsibleCollider);
+		Assert.True(Get<TireTrack>("LevelManager").CorResponsibleCollider);
 
 		Engine.Run(1.9f);
 		Assert.False(LevelManager.Fin);
@@ -76,9 +76,12 @@ public class LevelTests : Game {
 		Assert.Equal(2, Application.loadedLevel);
 		Assert.False(LevelManager.Fin);
 		Assert.Equal(0, Get<Reklam>("Reklam").asked);
+		Engine.Run(4.1f);
+		Assert.True(LevelManager.Fin);
 		Click("MainMenu");
 		Engine.Frame(1 / 30f);
 		Assert.Equal(0, Application.loadedLevel);
+		Assert.False(LevelManager.Fin);
 	}
 
 	[Fact]

@@ -153,6 +153,9 @@ public class TrackTests : Game {
 		Engine.Frame(1 / 30f);
 		Enter(gate.gameObject, motor);
 		Assert.True(motor.rigidbody.isKinematic);
+		Vector3 held = motor.rigidbody.velocity;
+		Stay(GameObject.Find("Ramp"), wheel);
+		Assert.Equal(held, motor.rigidbody.velocity);
 		Engine.Run(0.5f);
 		Assert.InRange(motor.transform.position.x, 1, 19);
 		Assert.Equal(0f, motor.transform.position.y, 3);

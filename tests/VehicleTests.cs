@@ -113,7 +113,7 @@ public class VehicleTests : Game {
 
 		Input.axes["Horizontal"] = 1;
 		Engine.Run(0.1f);
-		Assert.True(body.angularVelocity.z < 0);
+		Assert.Equal(-3f, body.angularVelocity.z, 3);
 		Input.axes["Horizontal"] = 0;
 
 		m.gameObject.SendMessage("Ziplat", 2);
@@ -203,6 +203,8 @@ public class VehicleTests : Game {
 			Make("OnTeker", null);
 			Make("ArkaTeker", null);
 			Make("BornPoint", null, typeof(BornPoint)).GetComponent<BornPoint>().Motor1 = prefab;
+			GameObject oyun = Make("OyunMenu", null, typeof(OyunMenu));
+			for (int i = 0; i < 3; i++) Make("Part" + i, oyun);
 		});
 		PlayerPrefs.SetInt("Level", 5);
 		PlayerPrefs.SetFloat("PX", 50);
@@ -242,6 +244,13 @@ public class VehicleTests : Game {
 		truck.SendMessage("Ol");
 		Engine.Frame(1 / 30f);
 		Assert.Null(truck.transform.GetChild(0).GetComponent("FixedJoint"));
+
+		Make("RestartButton", null, typeof(RestartButton));
+		Click("RestartButton");
+		Engine.Run(0.1f);
+		OyunMenu.show = true;
+		Engine.Frame(1 / 30f);
+		Assert.True(GameObject.Find("OyunMenu").transform.GetChild(2).gameObject.activeSelf);
 	}
 
 	[Fact]

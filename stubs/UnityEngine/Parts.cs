@@ -16,9 +16,14 @@ namespace UnityEngine {
 		public bool useGravity = true;
 		public RigidbodyConstraints constraints;
 
-		/// <summary>Changes the velocity by force / mass over one fixed step.</summary>
-		public void AddForce(Vector3 force) { velocity = velocity + force * (Time.fixedDeltaTime / mass); }
-		public void AddTorque(Vector3 torque) { angularVelocity = angularVelocity + torque * (Time.fixedDeltaTime / mass); }
+		/// <summary>Changes the velocity by force / mass over one fixed step; a kinematic body doesn't move.</summary>
+		public void AddForce(Vector3 force) { if (!isKinematic) velocity = velocity + force * (Time.fixedDeltaTime / mass); }
+		/// <summary>As AddForce, and the angular speed stays within maxAngularVelocity.</summary>
+		public void AddTorque(Vector3 torque) {
+			if (isKinematic) return;
+			angularVelocity = angularVelocity + torque * (Time.fixedDeltaTime / mass);
+			if (angularVelocity.magnitude > maxAngularVelocity) angularVelocity = angularVelocity.normalized * maxAngularVelocity;
+		}
 	}
 
 	public class ConstantForce : Component {
