@@ -25,8 +25,9 @@ public class Alerts : UnityEngine.MonoBehaviour {
         // Nothing runs until the player is found.
         if (player) {
             sure -= UnityEngine.Time.deltaTime;
-            // The time hint shows once, when the remaining time drops below 60 seconds.
-            if (!(sure >= 60) && !timerStarted) {
+            // The time hint shows once, when the remaining time drops below 60 seconds; never in a
+            // level with no time (Sures -1).
+            if (!(sure >= 60) && !timerStarted && LevelManager.Sures >= 0) {
                 timerStarted = true;
                 StartCoroutine_Auto(timer());
             }

@@ -167,7 +167,9 @@ GameObject.FindGameObjectWithTag("Score").guiText.fontSize = (int)(16f * (Screen
 // Career stores the level number under "Level"+Type, e.g. Type 2 at level 5 writes "5" to Level2.
 if(PlayerPrefs.GetString("Mode") == "Career") PlayerPrefs.SetString("Level"+PlayerPrefs.GetInt("Type"), PlayerPrefs.GetInt("Level").ToString());
 PlayerPrefs.Save();
-// After Sures seconds Fin goes true and is saved. Menuler reads it to show the finish panel.
+// After Sures seconds Fin goes true and is saved. Menuler reads it to show the finish panel. A
+// level with no time (Sures -1) never finishes here.
+if(Sures < 0) yield break;
 yield return new WaitForSeconds(Sures);
 
 

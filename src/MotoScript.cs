@@ -11,10 +11,10 @@ public class MotoScript : MonoBehaviour {
 	// Update is called once per frame
 	public virtual void Update () {
 		
-		// The same axis drives both motor and brake torque, so both rise and fall together.
+		// The axis drives the motor torque; only its opposite direction brakes.
 		ArkaTeker.motorTorque=60*Input.GetAxis("Horizontal");
 		
-		ArkaTeker.brakeTorque=200*Input.GetAxis("Horizontal");
+		ArkaTeker.brakeTorque=200*Mathf.Clamp01(-Input.GetAxis("Horizontal"));
 		
 		// Q and E pitch the bike at 120 degrees per second.
 		if(Input.GetKey("q")){transform.Rotate(-120*Time.deltaTime,0,0);}

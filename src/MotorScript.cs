@@ -87,9 +87,9 @@ public class MotorScript : MonoBehaviour {
 		SecWheel.rigidbody.mass=200;
 		FirstWheel.rigidbody.maxAngularVelocity=0;
 		}
-		// Releasing X restores the wheel constraints, a mass of 3 and an angular velocity limit of
-		// 100.
-		if(Input.GetKeyUp("x")){
+		// Once X is up, the first physics step restores the wheel constraints, a mass of 3 and an
+		// angular velocity limit of 100.
+		if(!Input.GetKey("x")&&FirstWheel.rigidbody.mass==200){
 		FirstWheel.constraints=RigidbodyConstraints.None;
 		FirstWheel.constraints=RigidbodyConstraints.FreezeRotationY|RigidbodyConstraints.FreezeRotationZ|RigidbodyConstraints.FreezePositionZ;
 		SecWheel.constraints=RigidbodyConstraints.None;
@@ -161,8 +161,8 @@ public class MotorScript : MonoBehaviour {
 		yield return null;
 		}
 		rocketO.transform.GetChild(0).gameObject.SetActive(false);
-		// The angular limit ends at 2, not the 3 set in Start.
-		rigidbody.maxAngularVelocity=2;
+		// The angular limit goes back to the 3 set in Start.
+		rigidbody.maxAngularVelocity=3;
 		Hiz/=2;
 		rocket=false;
 	}

@@ -4,6 +4,8 @@ using System.Collections.Generic;
 [System.Serializable]
 public class ScoreKillText : MonoBehaviour {
 	
+// The size eases as a float, so steps below one pixel add up.
+float size;
 	
 	
 
@@ -13,7 +15,8 @@ IEnumerator Start (){
 
 
 // Starts at 5% of screen height, e.g. 54 px on a 1080 px screen.
-guiText.fontSize = (int)(Screen.height*0.05f);
+size = Screen.height*0.05f;
+guiText.fontSize = (int)size;
 
 yield return new WaitForSeconds(1.5f);
 
@@ -28,7 +31,8 @@ void Update (){
 
 
 // Each frame eases toward 10% height, zero alpha and a local y of 0.65.
-guiText.fontSize = (int)Mathf.Lerp(guiText.fontSize, Screen.height*0.1f, Time.deltaTime);
+size = Mathf.Lerp(size, Screen.height*0.1f, Time.deltaTime);
+guiText.fontSize = (int)size;
 Color c = guiText.color;
 c.a = Mathf.Lerp(guiText.color.a, 0, Time.deltaTime);
 guiText.color = c;

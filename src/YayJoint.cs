@@ -13,9 +13,9 @@ public class YayJoint : UnityEngine.MonoBehaviour {
         DeltaPos = StartPos - transform.position.y;
     }
     public virtual void OnCollisionEnter(UnityEngine.Collision collision) {
-        // Only objects with a parent throw no error here; children of the "Motor" object send
-        // Ziplat with value 2 to it.
-        if (collision.gameObject.transform.parent.tag == "Motor") {
+        // Children of the "Motor" object send Ziplat with value 2 to it; objects with no parent are
+        // passed over.
+        if (collision.gameObject.transform.parent != null && collision.gameObject.transform.parent.tag == "Motor") {
             collision.gameObject.transform.parent.gameObject.SendMessage("Ziplat", 2);
         }
     }

@@ -17,8 +17,7 @@ public class ab : UnityEngine.MonoBehaviour {
         UnityEngine.Vector3 returnEuler;
         childEuler.z = childAngle;
         transform.GetChild(0).gameObject.transform.localEulerAngles = childEuler;
-        // Both branches subtract the same amount, so the z angle decreases every frame whatever
-        // gel holds.
+        // The z angle falls while gel is false and rises back while it is true.
         if (!gel) {
             forwardAngle = transform.localEulerAngles.z - 20 * UnityEngine.Time.deltaTime;
             forwardEuler = transform.localEulerAngles;
@@ -26,17 +25,18 @@ public class ab : UnityEngine.MonoBehaviour {
             transform.localEulerAngles = forwardEuler;
         }
         else {
-            returnAngle = transform.localEulerAngles.z - 20 * UnityEngine.Time.deltaTime;
+            returnAngle = transform.localEulerAngles.z + 20 * UnityEngine.Time.deltaTime;
             returnEuler = transform.localEulerAngles;
             returnEuler.z = returnAngle;
             transform.localEulerAngles = returnEuler;
         }
-        // eulerAngles.z is always reported in 0..360, so this test never succeeds; only the next
-        // test changes gel.
-        if (!(transform.eulerAngles.z < 360)) {
+        // eulerAngles.z is always reported in 0..360, so a rise just past 360 reads as 0..90 and
+        // is counted from 360.
+        float swingAngle = transform.eulerAngles.z < 90 ? transform.eulerAngles.z + 360 : transform.eulerAngles.z;
+        if (!(swingAngle < 360)) {
             gel = false;
         }
-        if (!(transform.eulerAngles.z > 180)) {
+        if (!(swingAngle > 180)) {
             gel = true;
         }
     }

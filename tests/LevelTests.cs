@@ -236,6 +236,8 @@ public class LevelTests : Game {
 		Engine.Frame(0);
 		Engine.Frame(1 / 30f);
 		Assert.Equal(-1f, LevelManager.Sures);
+		Engine.Frame(1 / 30f);
+		Assert.False(LevelManager.Fin);
 		Assert.Equal(40, Get<GUIText>("Sure").fontSize);
 		Assert.Equal(40, Get<GUIText>("Score").fontSize);
 	}

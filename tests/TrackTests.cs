@@ -25,6 +25,11 @@ public class TrackTests : Game {
 		Assert.Equal(0.85f, Y(alerts, 2), 2);
 		Engine.Run(4);
 		Assert.True(Y(alerts, 2) > 1.4f);
+		LevelManager.Sures = -1;
+		Transform none = Make("NoTime", null, typeof(Alerts)).transform;
+		for (int i = 0; i < 3; i++) Make("Hint" + i, none.gameObject).transform.position = new Vector3(0, 1.5f, 0);
+		Engine.Run(1);
+		Assert.Equal(1.5f, Y(none, 2));
 	}
 
 	static Transform With(string name, System.Type type, float y = 0) {
@@ -81,6 +86,10 @@ public class TrackTests : Game {
 		Assert.True(top > 4.99f && lift.position.y < 4.7f);
 		Assert.Equal(0f, door.localEulerAngles.x, 2);
 		Assert.True(slideLow < -7.9f && slideBack >= 0);
+		for (int frame = 0; frame < 400; frame++) {
+			Engine.Frame(1 / 30f);
+			Assert.True(arm.eulerAngles.z > 179 || arm.eulerAngles.z < 1);
+		}
 	}
 
 	static void Stay(GameObject target, GameObject other) { target.SendMessage("OnCollisionStay", new Collision(other)); }
@@ -118,6 +127,7 @@ public class TrackTests : Game {
 		Assert.True(swing.rigidbody.useGravity && ball.rigidbody.useGravity);
 
 		Touch(Make("Pad", null, typeof(YayJoint)), wheel);
+		GameObject.Find("Pad").GetComponent<YayJoint>().OnCollisionEnter(new Collision(ball));
 		GameObject.Find("ArkaTeker").SendMessage("OnCollisionStay", new Collision(ball));
 		Input.held.Add("f");
 		Engine.Frame(0.02f);

@@ -107,6 +107,7 @@ public class VehicleTests : Game {
 		Assert.Equal(200f, m.SecWheel.mass);
 		Assert.True(body.velocity.x < 25);
 		Input.held.Remove("x");
+		Engine.Frame(0.001f);
 		Engine.Run(0.1f);
 		Assert.Equal(RigidbodyConstraints.FreezeRotationY | RigidbodyConstraints.FreezeRotationZ | RigidbodyConstraints.FreezePositionZ, m.FirstWheel.constraints);
 		Assert.Equal(3f, m.FirstWheel.mass);
@@ -176,7 +177,7 @@ public class VehicleTests : Game {
 		Input.held.Add("e");
 		Engine.Run(0.5f);
 		Assert.Equal(30f, wc.motorTorque);
-		Assert.Equal(100f, wc.brakeTorque);
+		Assert.Equal(0f, wc.brakeTorque);
 		Assert.Equal(60f, bike.transform.localEulerAngles.x, 1);
 		Input.held.Remove("e");
 
