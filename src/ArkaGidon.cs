@@ -42,7 +42,7 @@ public class ArkaGidon
 				// Hipotenus 1 gives 30 degrees.
 				if ((((((DeltaPos / Hipotenus) <= (-1))) == (false)) && ((((DeltaPos / Hipotenus) >= 1)) == (false))))
 				{
-					(Aci) = ((57.29578f * UnityEngine.Mathf.Asin((DeltaPos / Hipotenus))))
+					(Aci) = ((UnityEngine.Mathf.Rad2Deg * UnityEngine.Mathf.Asin((DeltaPos / Hipotenus))))
 					;
 					if ((RuntimeServices.EqualityOperator(Aci, null) == false))
 					{

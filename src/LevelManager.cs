@@ -193,7 +193,7 @@ PlayerPrefs.Save();
 	
 	score-= 1000;
 	
-	Instantiate(ScoreKillPrefab,new Vector3(0,0,0),transform.parent.rotation);
+	Instantiate(ScoreKillPrefab,Vector3.zero,transform.parent.rotation);
 	}
 
 
