@@ -107,8 +107,8 @@ DestroyObject(Wheels[f].GetComponent("WheelCollider"));
 	WheelCollider wc = (WheelCollider)Wheels[f].AddComponent("WheelCollider");
 
 		JointSpring js = wc.suspensionSpring;
-		js.spring = (float)15000;
-		js.damper = (float)1500;
+		js.spring = 15000;
+		js.damper = 1500;
 		wc.suspensionSpring = js;
 		wc.suspensionDistance = 0.5f;
 		JointSpring suspensionSpring = wc.suspensionSpring;

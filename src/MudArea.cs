@@ -21,7 +21,7 @@ public class MudArea
 	}
 
 	public virtual   void Update(){
-		if(((((bool)Player)))){
+		if(Player){
 			// Within Cap it starts Mudmother's splashes every frame, and otherwise stops them.
 			if ((((UnityEngine.Vector3.Distance(((this).transform.position), Player.transform.position) >= Cap)) == (false)))
 			{
