@@ -43,61 +43,43 @@ public class Alerts : UnityEngine.MonoBehaviour {
                 alertReady = false;
                 StartCoroutine_Auto(aa());
             }
-            float slowInY;
-            UnityEngine.Vector3 slowInPos;
-            float slowOutY;
-            UnityEngine.Vector3 slowOutPos;
-            float fastInY;
-            UnityEngine.Vector3 fastInPos;
-            float fastOutY;
-            UnityEngine.Vector3 fastOutPos;
-            float timeInY;
-            UnityEngine.Vector3 timeInPos;
-            float timeOutY;
-            UnityEngine.Vector3 timeOutPos;
             // Child 0 is the slow hint, child 1 the fast hint, child 2 the time hint; each eases
             // to y 0.85 while active and back to 1.5 otherwise.
             if (slow && transform.GetChild(0).transform.position.y != 0.85f) {
                 // Exact equality is rarely reached by Lerp, so these moves keep running every
                 // frame.
-                slowInY = UnityEngine.Mathf.Lerp(transform.GetChild(0).transform.position.y, 0.85f, UnityEngine.Time.deltaTime * 5);
-                slowInPos = transform.GetChild(0).transform.position;
-                slowInPos.y = slowInY;
+                UnityEngine.Vector3 slowInPos = transform.GetChild(0).transform.position;
+                slowInPos.y = UnityEngine.Mathf.Lerp(transform.GetChild(0).transform.position.y, 0.85f, UnityEngine.Time.deltaTime * 5);
                 transform.GetChild(0).transform.position = slowInPos;
             }
             else {
                 if (transform.GetChild(0).transform.position.y != 1.5f) {
-                    slowOutY = UnityEngine.Mathf.Lerp(transform.GetChild(0).transform.position.y, 1.5f, UnityEngine.Time.deltaTime * 5);
-                    slowOutPos = transform.GetChild(0).transform.position;
-                    slowOutPos.y = slowOutY;
+                    UnityEngine.Vector3 slowOutPos = transform.GetChild(0).transform.position;
+                    slowOutPos.y = UnityEngine.Mathf.Lerp(transform.GetChild(0).transform.position.y, 1.5f, UnityEngine.Time.deltaTime * 5);
                     transform.GetChild(0).transform.position = slowOutPos;
                 }
             }
             if (fast && transform.GetChild(1).transform.position.y != 0.85f) {
-                fastInY = UnityEngine.Mathf.Lerp(transform.GetChild(1).transform.position.y, 0.85f, UnityEngine.Time.deltaTime * 5);
-                fastInPos = transform.GetChild(1).transform.position;
-                fastInPos.y = fastInY;
+                UnityEngine.Vector3 fastInPos = transform.GetChild(1).transform.position;
+                fastInPos.y = UnityEngine.Mathf.Lerp(transform.GetChild(1).transform.position.y, 0.85f, UnityEngine.Time.deltaTime * 5);
                 transform.GetChild(1).transform.position = fastInPos;
             }
             else {
                 if (transform.GetChild(1).transform.position.y != 1.5f) {
-                    fastOutY = UnityEngine.Mathf.Lerp(transform.GetChild(1).transform.position.y, 1.5f, UnityEngine.Time.deltaTime * 5);
-                    fastOutPos = transform.GetChild(1).transform.position;
-                    fastOutPos.y = fastOutY;
+                    UnityEngine.Vector3 fastOutPos = transform.GetChild(1).transform.position;
+                    fastOutPos.y = UnityEngine.Mathf.Lerp(transform.GetChild(1).transform.position.y, 1.5f, UnityEngine.Time.deltaTime * 5);
                     transform.GetChild(1).transform.position = fastOutPos;
                 }
             }
             if (time && transform.GetChild(2).transform.position.y != 0.85f) {
-                timeInY = UnityEngine.Mathf.Lerp(transform.GetChild(2).transform.position.y, 0.85f, UnityEngine.Time.deltaTime * 5);
-                timeInPos = transform.GetChild(2).transform.position;
-                timeInPos.y = timeInY;
+                UnityEngine.Vector3 timeInPos = transform.GetChild(2).transform.position;
+                timeInPos.y = UnityEngine.Mathf.Lerp(transform.GetChild(2).transform.position.y, 0.85f, UnityEngine.Time.deltaTime * 5);
                 transform.GetChild(2).transform.position = timeInPos;
             }
             else {
                 if (transform.GetChild(2).transform.position.y != 1.5f) {
-                    timeOutY = UnityEngine.Mathf.Lerp(transform.GetChild(2).transform.position.y, 1.5f, UnityEngine.Time.deltaTime * 5);
-                    timeOutPos = transform.GetChild(2).transform.position;
-                    timeOutPos.y = timeOutY;
+                    UnityEngine.Vector3 timeOutPos = transform.GetChild(2).transform.position;
+                    timeOutPos.y = UnityEngine.Mathf.Lerp(transform.GetChild(2).transform.position.y, 1.5f, UnityEngine.Time.deltaTime * 5);
                     transform.GetChild(2).transform.position = timeOutPos;
                 }
             }

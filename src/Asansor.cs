@@ -16,18 +16,16 @@ public class Asansor : MonoBehaviour {
 		if(transform.position.y < ust && ! dus){
 			// Targets 0.1 past ust so the position actually crosses ust and flips dus; k is zero
 			// on the first frame, so the rise starts one frame late.
-			float yeni = Mathf.Lerp(transform.position.y, ust+0.1f,k*Time.deltaTime);
 			Vector3 Yeni = transform.position;
-			Yeni.y =  yeni;
+			Yeni.y = Mathf.Lerp(transform.position.y, ust+0.1f,k*Time.deltaTime);
 			transform.position = Yeni;
 			k = 0.5f;
 		}
 		if(transform.position.y > ust ) dus = true;
 		if(dus){
 			// Aims 0.1 below alt so the lerp passes alt and resets dus.
-			float yeni = Mathf.Lerp(transform.position.y, alt-0.1f,k*Time.deltaTime);
 			Vector3 Yeni = transform.position;
-			Yeni.y =  yeni;
+			Yeni.y = Mathf.Lerp(transform.position.y, alt-0.1f,k*Time.deltaTime);
 			transform.position = Yeni;
 		}
 		if(transform.position.y < alt) dus = false;

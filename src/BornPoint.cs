@@ -38,20 +38,17 @@ GameObject motor;
 if (PlayerPrefs.HasKey("PX")){
 
 
-float a = PlayerPrefs.GetFloat("PX");
-Vector3 d = GameObject.Find("SavePoint").gameObject.transform.position;
-d.x = a;
-GameObject.Find("SavePoint").gameObject.transform.position = d;
+Vector3 savePos = GameObject.Find("SavePoint").gameObject.transform.position;
+savePos.x = PlayerPrefs.GetFloat("PX");
+GameObject.Find("SavePoint").gameObject.transform.position = savePos;
 
-float e = PlayerPrefs.GetFloat("PY");
-Vector3 g = GameObject.Find("SavePoint").gameObject.transform.position;
-g.y = e;
-GameObject.Find("SavePoint").gameObject.transform.position = g;
+savePos = GameObject.Find("SavePoint").gameObject.transform.position;
+savePos.y = PlayerPrefs.GetFloat("PY");
+GameObject.Find("SavePoint").gameObject.transform.position = savePos;
 
-float k = PlayerPrefs.GetFloat("PZ");
-Vector3 l = GameObject.Find("SavePoint").gameObject.transform.position;
-l.z = k;
-GameObject.Find("SavePoint").gameObject.transform.position = l;
+savePos = GameObject.Find("SavePoint").gameObject.transform.position;
+savePos.z = PlayerPrefs.GetFloat("PZ");
+GameObject.Find("SavePoint").gameObject.transform.position = savePos;
 
 }
 

@@ -17,18 +17,16 @@ void Update ()
    {
   // Moves COM along local z by pitch/45, so 30° gives StartPos+0.67 and 330° gives StartPos-0.67.
   // Between 45 and 315 the last value stays.
-  float posa = StartPos+(Player.transform.localEulerAngles.x/45);
-  Vector3 i1 = Com.transform.localPosition;
-  i1.z = posa;
-  Com.transform.localPosition = i1;
+  Vector3 comPos = Com.transform.localPosition;
+  comPos.z = StartPos+(Player.transform.localEulerAngles.x/45);
+  Com.transform.localPosition = comPos;
         
     }
     else if(Player.transform.localEulerAngles.x > 315)
     {
-    float posa = StartPos-((360-Player.transform.localEulerAngles.x)/45); 
-    Vector3 i = Com.transform.localPosition;
-    i.z = posa;
-    Com.transform.localPosition = i; 
+    Vector3 comPos = Com.transform.localPosition;
+    comPos.z = StartPos-((360-Player.transform.localEulerAngles.x)/45); 
+    Com.transform.localPosition = comPos; 
     }
 }
 }

@@ -20,10 +20,8 @@ public class FakeBar : MonoBehaviour {
 		transform.localScale = s;
 	
 		// The x offset is half the current scale, so 0.6 scale sits at x 0.3.
-		float f = transform.localScale.x / 2;
-	
 		Vector3 p = transform.localPosition;
-		p.x = f;
+		p.x = transform.localScale.x / 2;
 		transform.localPosition = p;
 	}
 }

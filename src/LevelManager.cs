@@ -66,10 +66,8 @@ SureText = GameObject.Find("Sure").guiText;
 // Static copy of Limit, so other scripts can read it without a reference.
 stlim = Limit;
 
-Yukler = new GameObject[GameObject.FindGameObjectsWithTag("Yuk").Length];
 Yukler = GameObject.FindGameObjectsWithTag("Yuk");
 KillOnce = true;
-Wheels = new GameObject[GameObject.FindGameObjectsWithTag("Wheel").Length];
 Wheels = GameObject.FindGameObjectsWithTag("Wheel");
 
 
@@ -219,8 +217,7 @@ IEnumerator Kill()
 for (int i = 0; i < Yukler.Length; i = i + 1) {
 	yield return new WaitForSeconds(0.1f);
 Yukler[i].AddComponent(typeof(ConstantForce));
-Vector3 f = new Vector3(Random.Range(-5,5),Random.Range(10,20),Random.Range(-5,5));
-Yukler[i].GetComponent<ConstantForce>().force = f;
+Yukler[i].GetComponent<ConstantForce>().force = new Vector3(Random.Range(-5,5),Random.Range(10,20),Random.Range(-5,5));
 }
 }
 

@@ -11,9 +11,8 @@ public class SalıncakPlatform : UnityEngine.MonoBehaviour {
     }
     public virtual void Update() {
         // Keeps the child's world z angle offset from the parent's by a fixed 270 degrees.
-        float childAngle = - transform.eulerAngles.z - 270;
         UnityEngine.Vector3 childEuler = transform.GetChild(0).gameObject.transform.localEulerAngles;
-        childEuler.z = childAngle;
+        childEuler.z = - transform.eulerAngles.z - 270;
         transform.GetChild(0).gameObject.transform.localEulerAngles = childEuler;
     }
     /// <summary>

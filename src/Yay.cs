@@ -12,9 +12,8 @@ public class Yay : UnityEngine.MonoBehaviour {
     public virtual void Update() {
         DeltaPos = StartPos - takip.transform.position.y;
         // Depth follows how far takip has sunk: at rest z is 0.3, and 1 unit of drop gives 0.2.
-        float scaleZ = 0.3f - DeltaPos / 10;
         UnityEngine.Vector3 scale = transform.localScale;
-        scale.z = scaleZ;
+        scale.z = 0.3f - DeltaPos / 10;
         transform.localScale = scale;
     }
 }

@@ -10,14 +10,13 @@ class YolSecim : MonoBehaviour
 	
 	public void Start () {
 		if(!PlayerPrefs.HasKey("Level")) PlayerPrefs.SetInt("Level", 1);
-		float h = 0.225f* Screen.height*1.704f/Screen.width;
-		transform.localScale = new Vector3(h, transform.localScale.y, transform.localScale.z);
+		transform.localScale = new Vector3(0.225f* Screen.height*1.704f/Screen.width, transform.localScale.y, transform.localScale.z);
 		
 		
 		// Tiles sit side by side by No with a 0.01 gap; for width 0.2 and No 3: 0.6-0.1+0.03 =
 		// 0.53.
-		float xd = No * transform.localScale.x - transform.localScale.x / 2 + 0.01f*No;
-		transform.position = new Vector3(xd, transform.position.y, transform.position.z);
+		float tileX = No * transform.localScale.x - transform.localScale.x / 2 + 0.01f*No;
+		transform.position = new Vector3(tileX, transform.position.y, transform.position.z);
 		
 		// C1 marks levels that have their "Level"+No key, C2 the rest.
 		if(PlayerPrefs.HasKey("Level" + No.ToString())) guiTexture.color = C1;

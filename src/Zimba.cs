@@ -11,16 +11,11 @@ public class Zimba : UnityEngine.MonoBehaviour {
         dus = false;
     }
     public virtual void Update() {
-        float riseY;
-        UnityEngine.Vector3 risePos;
-        float fallY;
-        UnityEngine.Vector3 fallPos;
         // Rises at 2 units per second until it passes ust, then falls towards alt with a speed
         // that grows by 10 per second from 10.
         if (!(transform.position.y >= ust) && !dus) {
-            riseY = transform.position.y + 2 * UnityEngine.Time.deltaTime;
-            risePos = transform.position;
-            risePos.y = riseY;
+            UnityEngine.Vector3 risePos = transform.position;
+            risePos.y = transform.position.y + 2 * UnityEngine.Time.deltaTime;
             transform.position = risePos;
             dropSpeed = 10;
         }
@@ -29,9 +24,8 @@ public class Zimba : UnityEngine.MonoBehaviour {
         }
         if (dus) {
             dropSpeed += 10 * UnityEngine.Time.deltaTime;
-            fallY = UnityEngine.Mathf.Lerp(transform.position.y, alt, dropSpeed * UnityEngine.Time.deltaTime);
-            fallPos = transform.position;
-            fallPos.y = fallY;
+            UnityEngine.Vector3 fallPos = transform.position;
+            fallPos.y = UnityEngine.Mathf.Lerp(transform.position.y, alt, dropSpeed * UnityEngine.Time.deltaTime);
             transform.position = fallPos;
         }
         // Within 0.1 of alt the fall stops and the rise begins again.

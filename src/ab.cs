@@ -9,25 +9,18 @@ public class ab : UnityEngine.MonoBehaviour {
     public virtual void Update() {
         // The child is counter-rotated by the parent's world z angle, so it keeps its world
         // orientation while the parent swings.
-        float childAngle = -transform.eulerAngles.z;
         UnityEngine.Vector3 childEuler = transform.GetChild(0).gameObject.transform.localEulerAngles;
-        float forwardAngle;
-        UnityEngine.Vector3 forwardEuler;
-        float returnAngle;
-        UnityEngine.Vector3 returnEuler;
-        childEuler.z = childAngle;
+        childEuler.z = -transform.eulerAngles.z;
         transform.GetChild(0).gameObject.transform.localEulerAngles = childEuler;
         // The z angle falls while gel is false and rises back while it is true.
         if (!gel) {
-            forwardAngle = transform.localEulerAngles.z - 20 * UnityEngine.Time.deltaTime;
-            forwardEuler = transform.localEulerAngles;
-            forwardEuler.z = forwardAngle;
+            UnityEngine.Vector3 forwardEuler = transform.localEulerAngles;
+            forwardEuler.z = transform.localEulerAngles.z - 20 * UnityEngine.Time.deltaTime;
             transform.localEulerAngles = forwardEuler;
         }
         else {
-            returnAngle = transform.localEulerAngles.z + 20 * UnityEngine.Time.deltaTime;
-            returnEuler = transform.localEulerAngles;
-            returnEuler.z = returnAngle;
+            UnityEngine.Vector3 returnEuler = transform.localEulerAngles;
+            returnEuler.z = transform.localEulerAngles.z + 20 * UnityEngine.Time.deltaTime;
             transform.localEulerAngles = returnEuler;
         }
         // eulerAngles.z is always reported in 0..360, so a rise just past 360 reads as 0..90 and

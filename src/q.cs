@@ -6,8 +6,7 @@ class q : MonoBehaviour
 	
 	public void Start () {
 		// Width scales with screen aspect: on 1920x1080, 0.225*1080*1.704/1920 is about 0.216.
-		float xd = 0.225f* Screen.height*1.704f/Screen.width;
-		transform.localScale = new Vector3(xd, transform.localScale.y, transform.localScale.z);
+		transform.localScale = new Vector3(0.225f* Screen.height*1.704f/Screen.width, transform.localScale.y, transform.localScale.z);
 	}
 	
 	// Update is called once per frame
