@@ -32,16 +32,16 @@ public class Alerts : UnityEngine.MonoBehaviour {
                 StartCoroutine_Auto(timer());
             }
             // A speed below 1 shows the faster hint; above 10 shows the slower one. Each hint
-            // blocks new hints for 5 seconds through aa.
+            // blocks new hints for 5 seconds through cooldown.
             if (!(player.rigidbody.velocity.magnitude >= 1) && alertReady) {
                 StartCoroutine_Auto(faster());
                 alertReady = false;
-                StartCoroutine_Auto(aa());
+                StartCoroutine_Auto(cooldown());
             }
             if (!(player.rigidbody.velocity.magnitude <= 10) && alertReady) {
                 StartCoroutine_Auto(slower());
                 alertReady = false;
-                StartCoroutine_Auto(aa());
+                StartCoroutine_Auto(cooldown());
             }
             // Child 0 is the slow hint, child 1 the fast hint, child 2 the time hint; each eases
             // to y 0.85 while active and back to 1.5 otherwise.
@@ -103,7 +103,7 @@ public class Alerts : UnityEngine.MonoBehaviour {
         yield return new UnityEngine.WaitForSeconds(4);
         time = false;
     }
-    public virtual System.Collections.IEnumerator aa() {
+    public virtual System.Collections.IEnumerator cooldown() {
         yield return new UnityEngine.WaitForSeconds(5);
         alertReady = true;
     }

@@ -18,15 +18,15 @@ public static bool temas;
 		
 		}
 		
-		void OnCollisionEnter(Collision x)
+		void OnCollisionEnter(Collision collision)
 		{
 		// Any contact outside these four tags sets temas. Only Start resets it.
-		if(x.gameObject.tag != "Gecis")
-		if(x.gameObject.tag != "Adam")
-		if(x.gameObject.tag != "Motor")
-		if(x.gameObject.tag != "teker"){
+		if(collision.gameObject.tag != "Gecis")
+		if(collision.gameObject.tag != "Adam")
+		if(collision.gameObject.tag != "Motor")
+		if(collision.gameObject.tag != "teker"){
 		temas = true;
-		print(x.gameObject.name);
+		print(collision.gameObject.name);
 		
 		}
 		}

@@ -24,9 +24,9 @@ public float Dist;
 		/// A Motor entering sets MotorScript's static camera values, which hold until another zone
 		/// changes them.
 		/// </summary>
-		void OnTriggerEnter(Collider o)
+		void OnTriggerEnter(Collider other)
 		{
-		if(o.gameObject.tag == "Motor")
+		if(other.gameObject.tag == "Motor")
 		{
 		MotorScript.x = x;
 		MotorScript.y = y;

@@ -21,14 +21,14 @@ class CarSelect : MonoBehaviour
 	}
 	
 	/// <summary>
-	/// Cycles the shown car by x, wrapping 0..4, with a fade out and back in around the swap so the
+	/// Cycles the shown car by step, wrapping 0..4, with a fade out and back in around the swap so the
 	/// change happens behind the fader.
 	/// </summary>
-	public IEnumerator SelectCar(int x){
+	public IEnumerator SelectCar(int step){
 		// Fader is brought forward to z 5 during the fade and sent back to z -5 at the end.
 		Fader.transform.position = new Vector3(Fader.transform.position.x, Fader.transform.position.y, 5);
 		
-		Car += x;
+		Car += step;
 		if(Car > 4) Car = 0;
 		if(Car < 0) Car = 4;
 		

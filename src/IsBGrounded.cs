@@ -13,14 +13,14 @@ public static bool IsGr;
 		}
 		
 		
-		 void OnCollisionStay(Collision x){
+		 void OnCollisionStay(Collision collision){
 		IsGr = true;
 		}
 			 /// <summary>
 			 /// Any exit clears the flag even if another contact remains. OnCollisionStay sets it
 			 /// again on the next physics step.
 			 /// </summary>
-			 void OnCollisionExit(Collision x){
+			 void OnCollisionExit(Collision collision){
 		IsGr = false;
 		}
 		void Update () {

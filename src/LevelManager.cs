@@ -200,9 +200,9 @@ PlayerPrefs.Save();
 /// <summary>
 /// The first cargo contact starts the Kill pass; clearing KillOnce keeps it to one.
 /// </summary>
-IEnumerator OnTriggerEnter(Collider x)
+IEnumerator OnTriggerEnter(Collider other)
 {
-if(x.tag == "Yuk" && KillOnce)
+if(other.tag == "Yuk" && KillOnce)
 {
 KillOnce = false;
 yield return StartCoroutine(Kill());

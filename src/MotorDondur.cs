@@ -18,16 +18,16 @@ public class MotorDondur : MonoBehaviour {
 	/// As a coroutine, this turns a "Motor" object in 10-degree steps from 10 to 60 about y, one
 	/// step per frame.
 	/// </summary>
-	public virtual IEnumerator OnTriggerEnter (Collider x) {
-		if(x.gameObject.tag=="Motor"){
+	public virtual IEnumerator OnTriggerEnter (Collider other) {
+		if(other.gameObject.tag=="Motor"){
 		// Kinematic during the turn so physics does not fight the forced rotation; physics is
 		// restored afterwards.
-		x.gameObject.rigidbody.isKinematic=true;
+		other.gameObject.rigidbody.isKinematic=true;
 		for(int i=10; i<61; i+=10){
-		x.gameObject.transform.localEulerAngles=new Vector3(x.gameObject.transform.localEulerAngles.x,i,x.gameObject.transform.localEulerAngles.z);
+		other.gameObject.transform.localEulerAngles=new Vector3(other.gameObject.transform.localEulerAngles.x,i,other.gameObject.transform.localEulerAngles.z);
 		yield return null;
 		}
-			x.gameObject.rigidbody.isKinematic=false;
+			other.gameObject.rigidbody.isKinematic=false;
 		}
 	}
 	

@@ -167,10 +167,10 @@ public class MotorScript : MonoBehaviour {
 		rocket=false;
 	}
 	
-	public virtual void OnCollisionEnter (Collision x) {
-		if(x.gameObject.name=="Havuz"){
-		print(x.contacts[0].otherCollider.name);
-		print(x.gameObject.name);
+	public virtual void OnCollisionEnter (Collision collision) {
+		if(collision.gameObject.name=="Havuz"){
+		print(collision.contacts[0].otherCollider.name);
+		print(collision.gameObject.name);
 		}
 	}
 	
@@ -187,8 +187,8 @@ public class MotorScript : MonoBehaviour {
 		rigidbody.isKinematic=false;
 	}
 	
-	public virtual void Ziplat (int x) {
-	ZK=x;
+	public virtual void Ziplat (int factor) {
+	ZK=factor;
 	}
 	
 	public virtual void Main () {}

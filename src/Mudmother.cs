@@ -42,10 +42,10 @@ public class Mudmother
 		(Sicra) = (false)
 		;
 		// Needs at least five children; the upper bound 5 is exclusive.
-		int x = 	UnityEngine.Random.Range(0, 5);
-		UnityEngine.Color color = ((this).transform.GetChild(x)).gameObject.guiTexture.color;
+		int child = 	UnityEngine.Random.Range(0, 5);
+		UnityEngine.Color color = ((this).transform.GetChild(child)).gameObject.guiTexture.color;
 		color.a = (90);
-		((this).transform.GetChild(x)).gameObject.guiTexture.color = color
+		((this).transform.GetChild(child)).gameObject.guiTexture.color = color
 		;
 		yield return (new UnityEngine.WaitForSeconds(1));
 		(Sicra) = (true)

@@ -11,8 +11,8 @@ public class SavePoint : MonoBehaviour {
 	public virtual void Update () {
 	}
 	
-	public virtual void OnTriggerEnter(Collider x){
-	if(x.gameObject.tag=="Motor"){
+	public virtual void OnTriggerEnter(Collider other){
+	if(other.gameObject.tag=="Motor"){
 	// Saves the checkpoint position and scene index; LevelSet reads "Level" for unlocking.
 	PlayerPrefs.SetFloat("PX",transform.position.x);
 	PlayerPrefs.SetFloat("PY",transform.position.y);

@@ -5,7 +5,7 @@ using System.Collections.Generic;
 public class Spot : MonoBehaviour {
 	
 
-	Transform fc;
+	Transform spot;
 
 
 
@@ -16,7 +16,7 @@ public class Spot : MonoBehaviour {
 		// Spot is looked up once after 0.5 s. If it is absent then, this camera never moves.
 		yield return new WaitForSeconds(0.5f);
 		
-		if(GameObject.FindGameObjectWithTag("Spot"))	fc = GameObject.FindGameObjectWithTag("Spot").transform;
+		if(GameObject.FindGameObjectWithTag("Spot"))	spot = GameObject.FindGameObjectWithTag("Spot").transform;
 		
 		
 		
@@ -25,10 +25,10 @@ public class Spot : MonoBehaviour {
 
 		void Update () {
 		
-		if(fc)
+		if(spot)
 		{
-		transform.position = fc.position;
-		transform.rotation = fc.rotation;
+		transform.position = spot.position;
+		transform.rotation = spot.rotation;
 		}
 		
 		

@@ -13,9 +13,9 @@ public class Varis : MonoBehaviour {
 	
 	}
 	
-	public virtual void OnTriggerEnter (Collider x) {
+	public virtual void OnTriggerEnter (Collider other) {
 	// Releases a bike caught by Catch when it enters this trigger.
-	if(x.gameObject.tag=="Motor")x.gameObject.SendMessage("Let",true);
+	if(other.gameObject.tag=="Motor")other.gameObject.SendMessage("Let",true);
 	
 	}
 	

@@ -21,12 +21,12 @@ public class Yuk : MonoBehaviour {
 		/// Hitting anything but cargo, player or a "Dorse" object retags the piece "Dorse" and
 		/// costs 1000 once. Touching "Dorse" again retags it "Yuk".
 		/// </summary>
-		void OnCollisionEnter(Collision x){
+		void OnCollisionEnter(Collision collision){
 		
-		if(x.gameObject.tag != "Dorse") {
+		if(collision.gameObject.tag != "Dorse") {
 		
 		
-		if(x.gameObject.tag != "Yuk" && x.gameObject.tag != "Player")
+		if(collision.gameObject.tag != "Yuk" && collision.gameObject.tag != "Player")
 		{
 			if(gameObject.tag != "Dorse")	GameObject.Find("LevelManager").SendMessage("ScoreKill");
 				
